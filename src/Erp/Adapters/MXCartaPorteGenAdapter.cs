@@ -114,9 +114,9 @@ namespace Erp.Adapters
             try
             {
                 callDS = this.procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
-                // When the local parameter table is empty, the agent's parameters are discarded
-                // and procData is left unchanged.
-                if (this.procData.MXCartaPorteGenParam.Count > 0)
+                // The agent's parameters replace procData only when the task has any; otherwise
+                // procData is left unchanged.
+                if (callDS.MXCartaPorteGenParam.Count > 0)
                 {
                     this.procData.Clear();
                     this.procData.Merge(callDS, false, MissingSchemaAction.Ignore);
