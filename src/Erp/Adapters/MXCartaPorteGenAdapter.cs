@@ -106,14 +106,14 @@ namespace Erp.Adapters
             return ret;
         }
 
-        public bool GetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        public bool GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             bool ret = true;
             Erp.Proc.MXCartaPorteGenDataSet callDS;
 
             try
             {
-                callDS = this.procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+                callDS = this.procBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
                 // The agent's parameters replace procData only when the task has any; otherwise
                 // procData is left unchanged.
                 if (callDS.MXCartaPorteGenParam.Count > 0)
@@ -159,14 +159,14 @@ namespace Erp.Adapters
             return ret;
         }
 
-        public bool SubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        public bool SubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             bool ret = true;
 
             try
             {
                 // The same program name is passed to SaveProcessTask below.
-                this.procBO.SubmitToAgent(this.procData, agentID, angetSchedNum, agentTaskNum, "Erp.UIProc.MXCartaPorteGen");
+                this.procBO.SubmitToAgent(this.procData, agentID, agentSchedNum, agentTaskNum, "Erp.UIProc.MXCartaPorteGen");
             }
             catch{ ret = false; throw; }
 

@@ -82,14 +82,14 @@ namespace Erp.UI.Proc.MXCartaPorteGen
             this.adapter.RunDirect();
         }
 
-        protected override void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
-            this.adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+            this.adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
         }
 
-        protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
-            this.adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            this.adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
         }
 
         /// <summary>
