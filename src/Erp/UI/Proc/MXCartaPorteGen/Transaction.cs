@@ -52,12 +52,12 @@ namespace Erp.UI.Proc.MXCartaPorteGen
             // true Equals true always matches, so the PackNum field stays visible and enabled on
             // every row.
             RowRule rule = new RowRule(
-                (object)true,
+                true,
                 RuleCondition.Equals,
-                (object)true
+                true
                 );
             RuleAction action = RuleAction.AddControlSettings(
-                (object)this,
+                this,
                 "ProcParam.PackNum",
                 SettingStyle.VisbileEnabled);
             rule.AddAction(action);
@@ -113,12 +113,8 @@ namespace Erp.UI.Proc.MXCartaPorteGen
         
         protected override bool adapterGetNewParameters()
         {
-            bool totalSuccess = true;
-
             // The adapter returns true or rethrows, so failures arrive here as exceptions.
-            totalSuccess = adapter.GetNewParameters();
-			
-            return totalSuccess;
+            return adapter.GetNewParameters();
         }
         
         protected override void adapterGetParamTaskDef()
